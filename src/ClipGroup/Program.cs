@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Path = System.IO.Path;
 using LORVIVIO.Base.OS;
 using LORVIVIO.Pipeline.Util.Animation;
 
