@@ -38,7 +38,7 @@ namespace ClipGroup
         static int Main(string[] args)
         {
             // Always overwritten below; the initial value never reaches the return.
-            int iReturn = Program.EXIT_SUCCESS;
+            int iReturn = EXIT_SUCCESS;
 
             Getopt getopt = new Getopt(args,
             new LongOption[] {
